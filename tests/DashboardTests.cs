@@ -24,11 +24,13 @@ public class DashboardTests
     }
 
     #region helpers
+    // The site's own connection string, read once from src/Web.config.
+    static readonly string Connection = XDocument.Load(AppContext.BaseDirectory + "../../../../src/Web.config")
+        .Descendants("add").First().Attribute("connectionString").Value;
+
     static void Sql(string sql)
     {
-        string config = AppContext.BaseDirectory + "../../../../src/Web.config";
-        string connection = XDocument.Load(config).Descendants("add").First().Attribute("connectionString").Value;
-        using (var db = new MySqlConnection(connection))
+        using (var db = new MySqlConnection(Connection))
         {
             db.Open();
             new MySqlCommand(sql, db).ExecuteNonQuery();
